@@ -59,7 +59,7 @@ namespace AssemblyVersionPortableArea.Areas.AssemblyVersion.Controllers
 		{
 			// ASP.NET generates a type deriving from the Global.asax class, so BaseType reaches
 			// the application's own assembly rather than the generated one.
-			return HttpContext.Current.ApplicationInstance.GetType().BaseType.Assembly;
+			return HttpContext.ApplicationInstance.GetType().BaseType.Assembly;
 		}
 
 		private string GetApplicationVersion()
