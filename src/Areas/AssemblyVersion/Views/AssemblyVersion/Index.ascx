@@ -1,0 +1,1 @@
+<%@ Control Inherits="System.Web.Mvc.ViewUserControl" %><%: Model %>
