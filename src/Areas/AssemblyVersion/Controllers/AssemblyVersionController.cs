@@ -30,9 +30,7 @@ namespace AssemblyVersionPortableArea.Areas.AssemblyVersion.Controllers
 			{
 				using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream(resources.First(s => IsReleaseNote(s)))))
 				{
-					// Splits only on carriage returns, so Windows line endings leave a leading
-					// newline on every line after the first.
-					return reader.ReadToEnd().Split('\r');
+					return reader.ReadToEnd().TrimEnd('\r', '\n').Split(new[] { "\r\n", "\n", "\r" }, StringSplitOptions.None);
 				}
 			}
 
