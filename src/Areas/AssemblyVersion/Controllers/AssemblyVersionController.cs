@@ -61,8 +61,7 @@ namespace AssemblyVersionPortableArea.Areas.AssemblyVersion.Controllers
 
 		private string GetApplicationVersion()
 		{
-			Assembly assembly = GetAssembly();
-			return assembly.GetName().Version.ToString();
+			return GetAssembly().GetName().Version.ToString();
 		}
 	}
 }
